@@ -26,6 +26,18 @@ namespace restartexplorer {
     /// </summary>
     private enum ExpTypeEnum { Main, Other, Fake };
     private enum RestartEnum { User, Admin };
+    /// <summary>
+    /// The values are the list view column indexes, as ListView_ColumnClick casts them.
+    /// </summary>
+    private enum SortEnum { Number, Pid, Start, Stop, Path, CommandLine, None = -1 };
+    private enum CurrentTabEnum { Undefined, StartStop, CpuUsage, CurrentItems, StoppedItems, Settings, Advanced };
+    private enum ActiveIconEnum { None, ProcessCount, CpuUsage, Both };
+    private struct expItemStruct {
+      public int number; public int pid; public string processName; public Process proc;
+      public DateTime startTime; public DateTime stopTime; public string path; public string commandLine;
+      public TimeSpan lastTotalProcessorTime; public DateTime lastCheckedTime; public double cpuUsagePercent; public bool killed;
+    }
+    private struct GraphStruct { public double main, other, fake, all, cpu; }
     [StructLayout(LayoutKind.Sequential, CharSet = CharSet.Auto)]
     public struct SHELLEXECUTEINFO {
       public int cbSize;
