@@ -1,0 +1,89 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace restartexplorer.Tests {
+  /// <summary>
+  /// Opens Form1 as Program does and reaches its designer fields and handlers, which are private.
+  /// Explorer stand-ins started here are ended when the form is disposed.
+  /// </summary>
+  public sealed class FormHarness : IDisposable {
+    private const BindingFlags Any = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static;
+    private readonly List<Process> started = new List<Process>();
+    public readonly Form1 Form;
+
+    public FormHarness() {
+      foreach (Process p in Process.GetProcessesByName("explorer")) { try { p.Kill(); p.WaitForExit(); } catch { } }
+      Form = new Form1();
+      Form.Show();
+      Pump(300);
+    }
+
+    public T Get<T>(string name) { return (T)typeof(Form1).GetField(name, Any).GetValue(Form); }
+
+    public void Set(string name, object value) { typeof(Form1).GetField(name, Any).SetValue(Form, value); }
+
+    public object Call(string name, params object[] args) { return typeof(Form1).GetMethod(name, Any).Invoke(Form, args); }
+
+    internal static Properties.Settings Settings { get { return Properties.Settings.Default; } }
+
+    /// <summary>Processes the form's messages, its timer among them, for the given time.</summary>
+    public static void Pump(int milliseconds) {
+      Stopwatch sw = Stopwatch.StartNew();
+      while (sw.ElapsedMilliseconds < milliseconds) { Application.DoEvents(); Thread.Sleep(5); }
+    }
+
+    /// <summary>Pumps until the condition holds, for at most five seconds.</summary>
+    public static bool WaitFor(Func<bool> condition) {
+      Stopwatch sw = Stopwatch.StartNew();
+      while (!condition()) { if (sw.ElapsedMilliseconds > 5000) { return false; } Application.DoEvents(); Thread.Sleep(5); }
+      return true;
+    }
+
+    /// <summary>Starts an explorer stand-in (stubs/bin on PATH) with the given arguments.</summary>
+    public Process StartExplorer(string arguments = "") {
+      Process p = Process.Start(new ProcessStartInfo("explorer.exe", arguments) { UseShellExecute = false });
+      started.Add(p);
+      return p;
+    }
+
+    public void SelectTab(string tabName) {
+      TabControl tabs = Get<TabControl>("tabControl1");
+      tabs.SelectedTab = Get<TabPage>(tabName);
+      Get<TabPage>(tabName).Focus();
+      Pump(50);
+    }
+
+    /// <summary>
+    /// Answers each message box that the action opens, in order, and returns their texts.
+    /// </summary>
+    public List<string> Answer(Action action, params DialogResult[] answers) {
+      List<string> texts = new List<string>();
+      Queue<DialogResult> queue = new Queue<DialogResult>(answers);
+      System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
+      timer.Tick += (s, e) => {
+        foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) {
+          if (f.GetType().Name.Contains("MessageBox") && f.Visible && queue.Count > 0) {
+            texts.Add(string.Join(" ", f.Controls.Cast<Control>().Select(c => c.Text)) + f.Text);
+            f.DialogResult = queue.Dequeue();
+          }
+        }
+      };
+      timer.Start();
+      try { action(); } finally { timer.Stop(); timer.Dispose(); }
+      return texts;
+    }
+
+    public void Dispose() {
+      foreach (Process p in started) { try { p.Kill(); p.WaitForExit(); } catch { } }
+      Form.Dispose();
+    }
+  }
+}
