@@ -82,7 +82,7 @@ namespace System.Windows.Forms.DataVisualization.Charting {
       // Points are numbered from 1 on the X axis; the margin adds one step at each end.
       double margin = area.AxisX.IsMarginVisible ? 1 : 0;
       double xMin = IsSet(area.AxisX.Minimum) ? area.AxisX.Minimum : 1 - margin;
-      double xMax = IsSet(area.AxisX.Maximum) ? area.AxisX.Maximum : Math.Max(pointCount, 1) + margin;
+      double xMax = IsSet(area.AxisX.Maximum) ? area.AxisX.Maximum : Math.Max(pointCount, 2) + margin;
       double xInterval = IsSet(area.AxisX.Interval) ? area.AxisX.Interval : NiceInterval(xMax - xMin);
       List<double> values = shown.SelectMany(s => s.Points.YValues).ToList();
       double yMin = IsSet(area.AxisY.Minimum) ? area.AxisY.Minimum : (values.Count > 0 ? values.Min() : 0);
@@ -129,9 +129,9 @@ namespace System.Windows.Forms.DataVisualization.Charting {
 
     private static bool IsSet(double value) { return !double.IsNaN(value); }
 
-    // An interval of 1, 2 or 5 times a power of ten that gives about five steps over the range.
+    // An interval of 1, 2 or 5 times a power of ten that gives at most about eight steps over the range.
     private static double NiceInterval(double range) {
-      double raw = range / 5, power = Math.Pow(10, Math.Floor(Math.Log10(raw)));
+      double raw = range / 8, power = Math.Pow(10, Math.Floor(Math.Log10(raw)));
       foreach (double step in new double[] { 1, 2, 5 }) { if (step * power >= raw) { return step * power; } }
       return 10 * power;
     }
