@@ -12,15 +12,14 @@ using Xunit;
 namespace restartexplorer.Tests {
   /// <summary>
   /// Opens Form1 as Program does and reaches its designer fields and handlers, which are private.
-  /// Explorer stand-ins started here are ended when the form is disposed.
+  /// Every explorer stand-in is ended before the form opens and after it is disposed.
   /// </summary>
   public sealed class FormHarness : IDisposable {
     private const BindingFlags Any = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static;
-    private readonly List<Process> started = new List<Process>();
     public readonly Form1 Form;
 
     public FormHarness() {
-      foreach (Process p in Process.GetProcessesByName("explorer")) { try { p.Kill(); p.WaitForExit(); } catch { } }
+      EndExplorers();
       Form = new Form1();
       Form.Show();
       Pump(300);
@@ -48,10 +47,27 @@ namespace restartexplorer.Tests {
     }
 
     /// <summary>Starts an explorer stand-in (stubs/bin on PATH) with the given arguments.</summary>
-    public Process StartExplorer(string arguments = "") {
-      Process p = Process.Start(new ProcessStartInfo("explorer.exe", arguments) { UseShellExecute = false });
-      started.Add(p);
-      return p;
+    public static Process StartExplorer(string arguments = "") {
+      return Process.Start(new ProcessStartInfo("explorer.exe", arguments) { UseShellExecute = false });
+    }
+
+    private static void EndExplorers() {
+      foreach (Process p in Process.GetProcessesByName("explorer")) { try { p.Kill(); p.WaitForExit(); } catch { } }
+    }
+
+    /// <summary>The rows of a list view, each as its cells' texts joined by "|".</summary>
+    public List<string> Rows(string listViewName) {
+      return Get<ListView>(listViewName).Items.Cast<ListViewItem>().Select(i => string.Join("|", i.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(c => c.Text))).ToList();
+    }
+
+    /// <summary>Raises a control's protected event, OnClick or OnMouseEnter for example.</summary>
+    public static void Raise(Control control, string onEvent) {
+      typeof(Control).GetMethod(onEvent, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { EventArgs.Empty });
+    }
+
+    /// <summary>One field (main, other, fake, all or cpu) of each second in the graph's queue.</summary>
+    public List<double> GraphValues(string field) {
+      return Get<System.Collections.IEnumerable>("graphQueue").Cast<object>().Select(g => (double)g.GetType().GetField(field).GetValue(g)).ToList();
     }
 
     public void SelectTab(string tabName) {
@@ -82,8 +98,8 @@ namespace restartexplorer.Tests {
     }
 
     public void Dispose() {
-      foreach (Process p in started) { try { p.Kill(); p.WaitForExit(); } catch { } }
       Form.Dispose();
+      EndExplorers();
     }
   }
 }
