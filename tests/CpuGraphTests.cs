@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using System.Drawing;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using Xunit;
@@ -9,16 +8,16 @@ namespace restartexplorer.Tests {
     [Fact]
     public void GraphDrawsLabelledSeriesAndItsMenuShowsScalesAndClears() {
       Properties.Settings settings = FormHarness.Settings;
-      settings.autoScale = false; settings.showLegend = true; settings.graphMain = true; settings.graphSystem = true; settings.Save();
       using (FormHarness h = new FormHarness()) {
         h.SelectTab("tabCpuUsage");
         Chart chart = h.Get<Chart>("chart1");
         List<string> labels = new List<string>();
         chart.FormatNumber += (s, e) => labels.Add(e.LocalizedValue);
-        Assert.True(FormHarness.WaitFor(() => h.GraphValues("cpu")[60] >= 0));
+        // The chart is drawn again after each pass; its labels come from Form1's FormatNumber.
+        Assert.True(FormHarness.WaitFor(() => labels.Contains("Now")));
+        Assert.Contains("-30s", labels); Assert.Contains("20%", labels);
         Assert.Equal(61, h.GraphValues("cpu").Count);
-        chart.DrawToBitmap(new Bitmap(chart.Width, chart.Height), chart.ClientRectangle);
-        Assert.Contains("-30s", labels); Assert.Contains("Now", labels); Assert.Contains("20%", labels);
+        Assert.True(h.GraphValues("cpu")[60] >= 0);
 
         ToolStripMenuItem show = h.Get<ToolStripMenuItem>("showMenu");
         show.ShowDropDown();

@@ -14,12 +14,14 @@ namespace restartexplorer.Tests {
   /// Opens Form1 as Program does and reaches its designer fields and handlers, which are private.
   /// Every explorer stand-in is ended before the form opens and after it is disposed.
   /// </summary>
-  public sealed class FormHarness : IDisposable {
+  internal sealed class FormHarness : IDisposable {
     private const BindingFlags Any = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static;
     public readonly Form1 Form;
 
-    public FormHarness() {
+    /// <summary>Opens the form on the default settings, changed by configure where given.</summary>
+    public FormHarness(Action<Properties.Settings> configure = null) {
       EndExplorers();
+      Settings.Reset(); configure?.Invoke(Settings); Settings.Save();
       Form = new Form1();
       Form.Show();
       Pump(300);
@@ -87,7 +89,8 @@ namespace restartexplorer.Tests {
       timer.Tick += (s, e) => {
         foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) {
           if (f.GetType().Name.Contains("MessageBox") && f.Visible && queue.Count > 0) {
-            texts.Add(string.Join(" ", f.Controls.Cast<Control>().Select(c => c.Text)) + f.Text);
+            // Mono's message box draws its text itself and keeps it in this field.
+            texts.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
             f.DialogResult = queue.Dequeue();
           }
         }

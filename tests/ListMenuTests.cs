@@ -74,8 +74,7 @@ namespace restartexplorer.Tests {
 
     [Fact]
     public void InfoShowsTheSelectedRowCutToMaxCharacterAndCopyCopiesItWhole() {
-      FormHarness.Settings.menuMaxChar = 20; FormHarness.Settings.Save();
-      using (FormHarness h = new FormHarness()) {
+      using (FormHarness h = new FormHarness(s => s.menuMaxChar = 20)) {
         Process p = FormHarness.StartExplorer("with a long command line");
         ListView list = OpenCurrentList(h, 1);
         list.Items[0].Selected = true;

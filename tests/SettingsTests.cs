@@ -1,5 +1,6 @@
 using System.Drawing;
 using System.Windows.Forms;
+using Microsoft.Win32;
 using Xunit;
 
 namespace restartexplorer.Tests {
@@ -7,9 +8,7 @@ namespace restartexplorer.Tests {
     [Fact]
     public void EnteringLoadsSavedValuesAndSaveStoresTheChanges() {
       Properties.Settings settings = FormHarness.Settings;
-      settings.rbIntervalIndex = 4; settings.rbActiveIconIndex = 2; settings.menuMaxChar = 33;
-      settings.shortTime = true; settings.lowerCase = false; settings.Save();
-      using (FormHarness h = new FormHarness()) {
+      using (FormHarness h = new FormHarness(s => { s.rbIntervalIndex = 4; s.rbActiveIconIndex = 2; s.menuMaxChar = 33; s.shortTime = true; })) {
         h.SelectTab("tabSettings");
         Assert.True(h.Get<RadioButton>("rb50ms").Checked);
         Assert.True(h.Get<RadioButton>("rbCpuUsage").Checked);
@@ -32,6 +31,30 @@ namespace restartexplorer.Tests {
         Assert.Equal(3, settings.rbActiveIconIndex);
         Assert.True(settings.lowerCase);
         Assert.Equal(50, settings.menuMaxChar);
+      }
+    }
+
+    [Fact]
+    public void AutostartIsSavedToTheRunKeyAndReadBackOnEntering() {
+      RegistryKey run = Registry.CurrentUser.OpenSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Run", true);
+      // An entry that names another file is stale: entering the tab deletes it.
+      run.SetValue("restartexplorer", "/elsewhere/restartexplorer.exe");
+      using (FormHarness h = new FormHarness()) {
+        CheckBox autostart = h.Get<CheckBox>("cbAutostart");
+        h.SelectTab("tabSettings");
+        Assert.False(autostart.Checked);
+        Assert.Null(run.GetValue("restartexplorer"));
+
+        autostart.Checked = true;
+        h.Get<Button>("btnSave").PerformClick();
+        Assert.Equal(Application.ExecutablePath, run.GetValue("restartexplorer"));
+        h.SelectTab("tabStart"); autostart.Checked = false;
+        h.SelectTab("tabSettings");
+        Assert.True(autostart.Checked);
+
+        autostart.Checked = false;
+        h.Get<Button>("btnSave").PerformClick();
+        Assert.Null(run.GetValue("restartexplorer"));
       }
     }
 

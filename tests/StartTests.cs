@@ -16,5 +16,13 @@ namespace restartexplorer.Tests {
         Assert.Equal(title, h.Form.Text);
       }
     }
+
+    [Fact]
+    public void HideAtStartHidesTheWindow() {
+      using (FormHarness h = new FormHarness(s => s.hideAtStart = true)) {
+        Assert.True(FormHarness.WaitFor(() => !h.Form.Visible));
+        Assert.True(h.Get<Timer>("timer1").Enabled);
+      }
+    }
   }
 }
