@@ -194,6 +194,9 @@ namespace restartexplorer {
     private void Settings_CheckedChanged(object sender, EventArgs e) { if (!settingsEventReady) { return; } btnSave.Enabled = true; btnSaveAdvanced.Enabled = true; }
 
     private void tabSettings_Enter(object sender, EventArgs e) {
+      // Mono raises Enter again on each focus change inside the page, with the new control already
+      // active. Loading then would undo the changes and disable Save before its click.
+      if (tabSettings.Contains(ActiveControl)) { return; }
       settingsEventReady = false; btnSave.Enabled = false;
       // rbIntervalIndex must be 0..5 and rbActiveIconIndex 0..3, the sizes of the two lists.
       rbIntervalList[savedSettings.rbIntervalIndex].Checked = true;
@@ -1148,6 +1151,7 @@ namespace restartexplorer {
     }
 
     private void tabAdvanced_Enter(object sender, EventArgs e) {
+      if (tabAdvanced.Contains(ActiveControl)) { return; } // See tabSettings_Enter.
       settingsEventReady = false; btnSaveAdvanced.Enabled = false;
       cbDisableConfirmation.Checked = savedSettings.confirmationDisable;
       try {

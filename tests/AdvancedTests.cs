@@ -44,8 +44,12 @@ namespace restartexplorer.Tests {
           CheckBox autoRestart = h.Get<CheckBox>("cbDisableAutorestart");
           Button save = h.Get<Button>("btnSaveAdvanced");
           Assert.True(autoRestart.Enabled); Assert.False(autoRestart.Checked); Assert.False(save.Enabled);
+          // Focus moves as with the mouse; see SettingsTests.MovingFocusInsideTheTabKeepsTheChanges.
+          h.Form.ActiveControl = h.Get<CheckBox>("cbDisableConfirmation");
           h.Get<CheckBox>("cbDisableConfirmation").Checked = true;
+          h.Form.ActiveControl = autoRestart;
           autoRestart.Checked = true;
+          h.Form.ActiveControl = save;
           Assert.True(save.Enabled);
 
           var texts = h.Answer(save.PerformClick, DialogResult.Yes, DialogResult.OK);

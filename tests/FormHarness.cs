@@ -21,6 +21,8 @@ namespace restartexplorer.Tests {
     /// <summary>Opens the form on the default settings, changed by configure where given.</summary>
     public FormHarness(Action<Properties.Settings> configure = null) {
       EndExplorers();
+      // Mono's Reset resets only the values already read, so one read loads them all first.
+      bool loaded = Settings.hideAtStart;
       Settings.Reset(); configure?.Invoke(Settings); Settings.Save();
       Form = new Form1();
       Form.Show();

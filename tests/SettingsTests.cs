@@ -35,6 +35,20 @@ namespace restartexplorer.Tests {
     }
 
     [Fact]
+    public void MovingFocusInsideTheTabKeepsTheChanges() {
+      using (FormHarness h = new FormHarness()) {
+        h.SelectTab("tabSettings");
+        CheckBox shortTime = h.Get<CheckBox>("cbShortTime");
+        Button save = h.Get<Button>("btnSave");
+        // Mono raises the page's Enter again on each of these focus changes.
+        h.Form.ActiveControl = shortTime;
+        shortTime.Checked = true;
+        h.Form.ActiveControl = save;
+        Assert.True(shortTime.Checked); Assert.True(save.Enabled);
+      }
+    }
+
+    [Fact]
     public void AutostartIsSavedToTheRunKeyAndReadBackOnEntering() {
       RegistryKey run = Registry.CurrentUser.OpenSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Run", true);
       // An entry that names another file is stale: entering the tab deletes it.
