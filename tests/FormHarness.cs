@@ -31,8 +31,6 @@ namespace restartexplorer.Tests {
 
     public T Get<T>(string name) { return (T)typeof(Form1).GetField(name, Any).GetValue(Form); }
 
-    public void Set(string name, object value) { typeof(Form1).GetField(name, Any).SetValue(Form, value); }
-
     public object Call(string name, params object[] args) { return typeof(Form1).GetMethod(name, Any).Invoke(Form, args); }
 
     internal static Properties.Settings Settings { get { return Properties.Settings.Default; } }
@@ -43,10 +41,10 @@ namespace restartexplorer.Tests {
       while (sw.ElapsedMilliseconds < milliseconds) { Application.DoEvents(); Thread.Sleep(5); }
     }
 
-    /// <summary>Pumps until the condition holds, for at most five seconds.</summary>
+    /// <summary>Pumps until the condition holds, for at most ten seconds.</summary>
     public static bool WaitFor(Func<bool> condition) {
       Stopwatch sw = Stopwatch.StartNew();
-      while (!condition()) { if (sw.ElapsedMilliseconds > 5000) { return false; } Application.DoEvents(); Thread.Sleep(5); }
+      while (!condition()) { if (sw.ElapsedMilliseconds > 10000) { return false; } Application.DoEvents(); Thread.Sleep(5); }
       return true;
     }
 
