@@ -27,7 +27,7 @@ namespace restartexplorer.Tests {
       using (FormHarness h = new FormHarness()) {
         Process second = FormHarness.StartExplorer("b");
         Assert.True(FormHarness.WaitFor(() => h.Get<Label>("lbCountAll").Text == "1"));
-        Process first = FormHarness.StartExplorer("a");
+        FormHarness.StartExplorer("a");
         h.SelectTab("tabCurrent");
         Assert.True(FormHarness.WaitFor(() => h.Rows("listViewCurrent").Count == 2));
         ListView list = h.Get<ListView>("listViewCurrent");

@@ -12,10 +12,8 @@ namespace restartexplorer.Tests {
       return h.Get<ListView>("listViewCurrent");
     }
 
-    private static ContextMenuStrip OpenMenu(FormHarness h, ListView list) {
-      ContextMenuStrip menu = h.Get<ContextMenuStrip>("ctxMenuStripListview");
-      menu.Show(list, new Point(5, 5));
-      return menu;
+    private static void OpenMenu(FormHarness h, ListView list) {
+      h.Get<ContextMenuStrip>("ctxMenuStripListview").Show(list, new Point(5, 5));
     }
 
     [Fact]
