@@ -27,6 +27,8 @@ namespace restartexplorer.Tests {
         Assert.Equal(original, h.Form.Size);
         Assert.Equal("restartexplorer", h.Get<ToolStripMenuItem>("nameCtxMenu").Text);
         Assert.StartsWith("Version: 1.0.0", h.Get<ToolStripMenuItem>("versionCtxMenu").Text);
+        // The About click tells Home apart from the name by its text.
+        Assert.NotEqual(h.Get<ToolStripMenuItem>("nameCtxMenu").Text, h.Get<ToolStripMenuItem>("homeCtxMenu").Text);
         tray.Close();
 
         h.Get<ToolStripMenuItem>("hideMenu").PerformClick();
