@@ -11,22 +11,24 @@ namespace restartexplorer
         public static bool getAutostartInit()
         {
             bool isAutostart = false;
-            RegistryKey rk = Registry.CurrentUser.OpenSubKey("SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Run", true);
-            object o = rk.GetValue(Application.ProductName);
-            if (o != null)
+            using (RegistryKey rk = Registry.CurrentUser.OpenSubKey("SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Run", true))
             {
-                // Comparison is exact and case-sensitive, so a value naming the same file with
-                // different casing or quoting counts as stale and is deleted.
-                if (Application.ExecutablePath == (string)(o))
+                object o = rk.GetValue(Application.ProductName);
+                if (o != null)
                 {
-                    isAutostart = true;
-                }
-                else
-                {
-                    // Removes an entry pointing elsewhere so only the current executable starts at
-                    // logon; false suppresses the exception when the value is already gone.
-                    rk.DeleteValue(Application.ProductName, false);
-                    isAutostart = false;
+                    // Comparison is exact and case-sensitive, so a value naming the same file with
+                    // different casing or quoting counts as stale and is deleted.
+                    if (Application.ExecutablePath == (string)(o))
+                    {
+                        isAutostart = true;
+                    }
+                    else
+                    {
+                        // Removes an entry pointing elsewhere so only the current executable starts
+                        // at logon; false suppresses the exception when the value is already gone.
+                        rk.DeleteValue(Application.ProductName, false);
+                        isAutostart = false;
+                    }
                 }
             }
 
@@ -35,16 +37,17 @@ namespace restartexplorer
 
         public static void setAutostartRegistry(bool isAutostart)
         {
-            RegistryKey rk = Registry.CurrentUser.OpenSubKey("SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Run", true);
-
-            if (isAutostart)
+            using (RegistryKey rk = Registry.CurrentUser.OpenSubKey("SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Run", true))
             {
-                rk.SetValue(Application.ProductName, Application.ExecutablePath);
-            }
-            else
-            {
-                // False avoids an exception when autostart was never enabled.
-                rk.DeleteValue(Application.ProductName, false);
+                if (isAutostart)
+                {
+                    rk.SetValue(Application.ProductName, Application.ExecutablePath);
+                }
+                else
+                {
+                    // False avoids an exception when autostart was never enabled.
+                    rk.DeleteValue(Application.ProductName, false);
+                }
             }
         }
 

@@ -1,3 +1,4 @@
+using System;
 using System.Drawing;
 using System.Windows.Forms;
 using Microsoft.Win32;
@@ -50,25 +51,28 @@ namespace restartexplorer.Tests {
 
     [Fact]
     public void AutostartIsSavedToTheRunKeyAndReadBackOnEntering() {
-      RegistryKey run = Registry.CurrentUser.OpenSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Run", true);
+      const string RunKey = @"SOFTWARE\Microsoft\Windows\CurrentVersion\Run";
       // An entry that names another file is stale: entering the tab deletes it.
-      run.SetValue("restartexplorer", "/elsewhere/restartexplorer.exe");
+      using (RegistryKey run = Registry.CurrentUser.OpenSubKey(RunKey, true)) { run.SetValue("restartexplorer", "/elsewhere/restartexplorer.exe"); }
+      // Each read opens the key anew: a key that stays open in Mono's registry goes stale once
+      // another copy of it is closed.
+      Func<object> saved = () => { using (RegistryKey run = Registry.CurrentUser.OpenSubKey(RunKey)) { return run.GetValue("restartexplorer"); } };
       using (FormHarness h = new FormHarness()) {
         CheckBox autostart = h.Get<CheckBox>("cbAutostart");
         h.SelectTab("tabSettings");
         Assert.False(autostart.Checked);
-        Assert.Null(run.GetValue("restartexplorer"));
+        Assert.Null(saved());
 
         autostart.Checked = true;
         h.Get<Button>("btnSave").PerformClick();
-        Assert.Equal(Application.ExecutablePath, run.GetValue("restartexplorer"));
+        Assert.Equal(Application.ExecutablePath, saved());
         h.SelectTab("tabStart"); autostart.Checked = false;
         h.SelectTab("tabSettings");
         Assert.True(autostart.Checked);
 
         autostart.Checked = false;
         h.Get<Button>("btnSave").PerformClick();
-        Assert.Null(run.GetValue("restartexplorer"));
+        Assert.Null(saved());
       }
     }
 
