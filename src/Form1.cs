@@ -1158,7 +1158,8 @@ namespace restartexplorer {
         if (cbDisableAutorestart.Enabled) {
           // A missing AutoRestartShell value counts as 1, restart enabled. Opening the key for
           // writing fails without admin rights, which disables the checkbox.
-          bool isActive = (int)Registry.LocalMachine.OpenSubKey("SOFTWARE\\Microsoft\\Windows NT\\CurrentVersion\\Winlogon", true).GetValue("AutoRestartShell", 1) == 0 ? false : true;
+          bool isActive;
+          using (RegistryKey winlogon = Registry.LocalMachine.OpenSubKey("SOFTWARE\\Microsoft\\Windows NT\\CurrentVersion\\Winlogon", true)) { isActive = (int)winlogon.GetValue("AutoRestartShell", 1) == 0 ? false : true; }
           // The loaded state is kept so Save writes the registry only when the user changed it.
           cbDisableAutorestart.Checked = !isActive; cbDisableAutorestartFlag = cbDisableAutorestart.Checked;
         }
@@ -1173,7 +1174,7 @@ namespace restartexplorer {
         if (cbDisableAutorestart.Enabled && cbDisableAutorestartFlag != cbDisableAutorestart.Checked) {
           // 0 turns the shell's automatic restart off and 1 turns it on.
           int value = 1; if (cbDisableAutorestart.Checked) { value = 0; }
-          Registry.LocalMachine.OpenSubKey("SOFTWARE\\Microsoft\\Windows NT\\CurrentVersion\\Winlogon", true).SetValue("AutoRestartShell", value);
+          using (RegistryKey winlogon = Registry.LocalMachine.OpenSubKey("SOFTWARE\\Microsoft\\Windows NT\\CurrentVersion\\Winlogon", true)) { winlogon.SetValue("AutoRestartShell", value); }
           MessageBox.Show("Settings saved" + Environment.NewLine + "Please start again", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Question);
           Close();
         }

@@ -36,8 +36,10 @@ namespace restartexplorer.Tests {
 
     [Fact]
     public void SaveAsksThenStoresConfirmationAndDisablesAutoRestart() {
-      RegistryKey winlogon = Registry.LocalMachine.OpenSubKey(WinlogonKey, true);
-      winlogon.DeleteValue("AutoRestartShell", false);
+      // Each change opens the key anew: a key that stays open in Mono's registry goes stale once
+      // another copy of it is closed.
+      Action deleteAutoRestart = () => { using (RegistryKey winlogon = Registry.LocalMachine.OpenSubKey(WinlogonKey, true)) { winlogon.DeleteValue("AutoRestartShell", false); } };
+      deleteAutoRestart();
       try {
         using (FormHarness h = new FormHarness()) {
           h.SelectTab("tabAdvanced");
@@ -55,12 +57,12 @@ namespace restartexplorer.Tests {
           var texts = h.Answer(save.PerformClick, DialogResult.Yes, DialogResult.OK);
           Assert.Contains("Save advanced settings", texts[0]);
           Assert.Contains("Please start again", texts[1]);
-          Assert.Equal(0, winlogon.GetValue("AutoRestartShell"));
+          using (RegistryKey winlogon = Registry.LocalMachine.OpenSubKey(WinlogonKey)) { Assert.Equal(0, winlogon.GetValue("AutoRestartShell")); }
           FormHarness.Settings.Reload();
           Assert.True(FormHarness.Settings.confirmationDisable);
           Assert.True(h.Form.IsDisposed);
         }
-      } finally { winlogon.DeleteValue("AutoRestartShell", false); }
+      } finally { deleteAutoRestart(); }
     }
 
     [Fact]
