@@ -916,9 +916,12 @@ namespace restartexplorer {
     private void goVirusTotal() {
       try {
         string urlString = "https://www.virustotal.com/gui/file/";
-        FileStream fileStream = File.OpenRead(getListviewItemPath());
+        // The selection is read on the UI thread, which owns the list views.
+        string md5, path = (string)Invoke(new Func<string>(getListviewItemPath));
         // The MD5 is turned into lowercase hex without dashes and appended to urlString.
-        string md5 = BitConverter.ToString(MD5.Create().ComputeHash(fileStream)).Replace("-", "").ToLower(); fileStream.Close();
+        using (FileStream fileStream = File.OpenRead(path)) using (MD5 hash = MD5.Create()) {
+          md5 = BitConverter.ToString(hash.ComputeHash(fileStream)).Replace("-", "").ToLower();
+        }
         Process.Start(urlString + md5);
       } catch { }
     }
