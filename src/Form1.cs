@@ -167,7 +167,7 @@ namespace restartexplorer {
       generalInit(); settingsInit();
     }
 
-    private void Form1_Shown(object sender, EventArgs e) { Visible = savedSettings.hideAtStart ? false : true; Opacity = 1; timer1.Start(); stopwatch.Start(); }
+    private void Form1_Shown(object sender, EventArgs e) { Visible = !savedSettings.hideAtStart; Opacity = 1; timer1.Start(); stopwatch.Start(); }
 
     private void settingsInit() {
       rbIntervalList.Add(rb5ms); rbIntervalList.Add(rb8ms); rbIntervalList.Add(rb10ms);
@@ -277,7 +277,7 @@ namespace restartexplorer {
       lbMain.Text = mainText; lbOther.Text = otherText; lbFake.Text = fakeText;
       lbAll.Text = allText; lbStop.Text = stopText; autoStopTimeText = stopText + ": ---";
       lbAutoFakeCount.Text = autoCountText + "0"; lbFakeStart.Text = autoStartText + ": ---";
-      lbFakeStop.Text = "" + autoStopTimeText; lbNone1.Text = "---"; lbNone2.Text = "---";
+      lbFakeStop.Text = autoStopTimeText; lbNone1.Text = "---"; lbNone2.Text = "---";
       lbNone3.Text = "---"; lbNone4.Text = "---"; lbNone5.Text = "---";
       btnFakeKill.Text = autoKillText; btnAutoStart.Text = autoStartText;
       pbMain.BackgroundImage = Properties.Resources.greenarrow; pbMain.BackgroundImageLayout = ImageLayout.Center;
@@ -723,15 +723,15 @@ namespace restartexplorer {
       lbCountAll.Text = (mainCount + otherCount + fakeCount).ToString(); lbCountStop.Text = killedExpItemList.Count.ToString();
       // While auto-kill runs, the Fake kill button doubles as its Stop button, so it stays
       // enabled.
-      if (autoKillEnabled) { btnFakeKill.Enabled = true; } else { btnFakeKill.Enabled = fakeCount > 0 ? true : false; }
-      lbCountFake.Enabled = fakeCount > 0 ? true : false; lbCpuFake.Enabled = lbCountFake.Enabled;
-      btnOtherKill.Enabled = otherCount > 0 ? true : false; lbCountOther.Enabled = btnOtherKill.Enabled; lbCpuOther.Enabled = btnOtherKill.Enabled;
-      btnMainKill.Enabled = mainCount > 0 ? true : false; lbCountMain.Enabled = btnMainKill.Enabled; lbCpuMain.Enabled = btnMainKill.Enabled;
+      if (autoKillEnabled) { btnFakeKill.Enabled = true; } else { btnFakeKill.Enabled = fakeCount > 0; }
+      lbCountFake.Enabled = fakeCount > 0; lbCpuFake.Enabled = lbCountFake.Enabled;
+      btnOtherKill.Enabled = otherCount > 0; lbCountOther.Enabled = btnOtherKill.Enabled; lbCpuOther.Enabled = btnOtherKill.Enabled;
+      btnMainKill.Enabled = mainCount > 0; lbCountMain.Enabled = btnMainKill.Enabled; lbCpuMain.Enabled = btnMainKill.Enabled;
       // The All kill button needs at least two categories with instances. Fake is not counted
       // while auto-kill handles it.
       int numkey = 0; if (btnMainKill.Enabled) { numkey++; } if (btnOtherKill.Enabled) { numkey++; } if (!autoKillEnabled && btnFakeKill.Enabled) { numkey++; }
-      btnAllKill.Enabled = numkey > 1 ? true : false; lbCountAll.Enabled = btnAllKill.Enabled; lbCpuAll.Enabled = btnAllKill.Enabled;
-      lbCountStop.Enabled = killedExpItemList.Count > 0 ? true : false;
+      btnAllKill.Enabled = numkey > 1; lbCountAll.Enabled = btnAllKill.Enabled; lbCpuAll.Enabled = btnAllKill.Enabled;
+      lbCountStop.Enabled = killedExpItemList.Count > 0;
     }
 
     private void loadExplorerProcess() {
@@ -1162,7 +1162,7 @@ namespace restartexplorer {
           // A missing AutoRestartShell value counts as 1, restart enabled. Opening the key for
           // writing fails without admin rights, which disables the checkbox.
           bool isActive;
-          using (RegistryKey winlogon = Registry.LocalMachine.OpenSubKey("SOFTWARE\\Microsoft\\Windows NT\\CurrentVersion\\Winlogon", true)) { isActive = (int)winlogon.GetValue("AutoRestartShell", 1) == 0 ? false : true; }
+          using (RegistryKey winlogon = Registry.LocalMachine.OpenSubKey("SOFTWARE\\Microsoft\\Windows NT\\CurrentVersion\\Winlogon", true)) { isActive = (int)winlogon.GetValue("AutoRestartShell", 1) != 0; }
           // The loaded state is kept so Save writes the registry only when the user changed it.
           cbDisableAutorestart.Checked = !isActive; cbDisableAutorestartFlag = cbDisableAutorestart.Checked;
         }
@@ -1208,7 +1208,7 @@ namespace restartexplorer {
       // runs.
       autoKillEnabled = true; autoKillCounter = 0; tabAdvanced.ImageIndex = 0;
       lbAutoFakeCount.Text = autoCountText + "0"; lbFakeStart.Text = autoStartText + ": " + DateTime.Now.ToLongTimeString();
-      lbFakeStop.Text = "" + autoStopTimeText; lbNone1.Text = "Auto kill"; btnAutoStart.Text = stopText; btnFakeKill.Text = stopText;
+      lbFakeStop.Text = autoStopTimeText; lbNone1.Text = "Auto kill"; btnAutoStart.Text = stopText; btnFakeKill.Text = stopText;
     }
 
     private void endSelectedMenu_Click(object sender, EventArgs e) {
