@@ -862,8 +862,8 @@ namespace restartexplorer {
     private void clearSelectionMenu_Click(object sender, EventArgs e) {
       try {
         listViewCurrent.SelectedItems.Clear(); listViewStopped.SelectedItems.Clear();
-        foreach (var item in listViewCurrent.CheckedItems) { ((ListViewItem)item).Checked = false; }
-        foreach (var item in listViewStopped.CheckedItems) { ((ListViewItem)item).Checked = false; }
+        foreach (ListViewItem item in listViewCurrent.CheckedItems) { item.Checked = false; }
+        foreach (ListViewItem item in listViewStopped.CheckedItems) { item.Checked = false; }
       } catch { }
     }
 
@@ -948,8 +948,8 @@ namespace restartexplorer {
     private void checkedMenu_DropDownItemClicked(object sender, ToolStripItemClickedEventArgs e) {
       if (e.ClickedItem.Text == killCheckedMenu.Text || e.ClickedItem.Text == endCheckedMenu.Text) {
         try {
-          foreach (var item in listViewCurrent.CheckedItems) {
-            int pid = Convert.ToInt32(((ListViewItem)item).SubItems[pidIndex].Text);
+          foreach (ListViewItem item in listViewCurrent.CheckedItems) {
+            int pid = Convert.ToInt32(item.SubItems[pidIndex].Text);
             if (e.ClickedItem.Text == killCheckedMenu.Text) { Process proc = Process.GetProcessById(pid); proc.Kill(); }
             else { ForceKill(pid); }
           }
@@ -959,7 +959,7 @@ namespace restartexplorer {
       } else {
         bool chK = true;
         if (e.ClickedItem.Text == noneCheckedMenu.Text) { chK = false; }
-        foreach (var item in listViewCurrent.Items) { ((ListViewItem)item).Checked = chK; }
+        foreach (ListViewItem item in listViewCurrent.Items) { item.Checked = chK; }
       }
     }
 
