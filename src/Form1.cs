@@ -452,10 +452,10 @@ namespace restartexplorer {
         processSoundAlert();
         cpuPercentActualize();
         cpuPercentOut();
-        CurrentTabEnum currentTitleEnum = getCurrentTabEnum();
-        if (currentTitleEnum == CurrentTabEnum.CpuUsage) { refreshGraph(); }
-        else if (currentTitleEnum == CurrentTabEnum.CurrentItems) { listviewOut(listViewCurrent, currentExpItemList); }
-        else if (currentTitleEnum == CurrentTabEnum.StoppedItems) { listviewOut(listViewStopped, killedExpItemList); }
+        CurrentTabEnum currTabEnum = getCurrentTabEnum();
+        if (currTabEnum == CurrentTabEnum.CpuUsage) { refreshGraph(); }
+        else if (currTabEnum == CurrentTabEnum.CurrentItems) { listviewOut(listViewCurrent, currentExpItemList); }
+        else if (currTabEnum == CurrentTabEnum.StoppedItems) { listviewOut(listViewStopped, killedExpItemList); }
       }
       inProgress = false;
       // Measured after the work, so a slow pass makes the next one-second check fire after fewer
@@ -577,7 +577,7 @@ namespace restartexplorer {
       // Rows are only added or removed to reach the new count, then replaced in place. The
       // placeholder text is overwritten immediately.
       if (listView.Items.Count < listviewItems.Count) {
-        do { ListViewItem item2 = new ListViewItem("1234"); listView.Items.Add(item2); } while (listView.Items.Count != listviewItems.Count);
+        do { listView.Items.Add(new ListViewItem("1234")); } while (listView.Items.Count != listviewItems.Count);
       } else if (listView.Items.Count > listviewItems.Count) {
         do { listView.Items.RemoveAt(listView.Items.Count - 1); } while (listView.Items.Count != listviewItems.Count);
       }
@@ -729,8 +729,8 @@ namespace restartexplorer {
       btnMainKill.Enabled = mainCount > 0; lbCountMain.Enabled = btnMainKill.Enabled; lbCpuMain.Enabled = btnMainKill.Enabled;
       // The All kill button needs at least two categories with instances. Fake is not counted
       // while auto-kill handles it.
-      int numkey = 0; if (btnMainKill.Enabled) { numkey++; } if (btnOtherKill.Enabled) { numkey++; } if (!autoKillEnabled && btnFakeKill.Enabled) { numkey++; }
-      btnAllKill.Enabled = numkey > 1; lbCountAll.Enabled = btnAllKill.Enabled; lbCpuAll.Enabled = btnAllKill.Enabled;
+      int enabledKillButtons = 0; if (btnMainKill.Enabled) { enabledKillButtons++; } if (btnOtherKill.Enabled) { enabledKillButtons++; } if (!autoKillEnabled && btnFakeKill.Enabled) { enabledKillButtons++; }
+      btnAllKill.Enabled = enabledKillButtons > 1; lbCountAll.Enabled = btnAllKill.Enabled; lbCpuAll.Enabled = btnAllKill.Enabled;
       lbCountStop.Enabled = killedExpItemList.Count > 0;
     }
 
@@ -744,7 +744,7 @@ namespace restartexplorer {
       List<expItemStruct> killedItemList = new List<expItemStruct>();
       foreach (expItemStruct item in currentExpItemList) {
         // An instance whose PID has vanished is copied to the stopped list with the current time.
-        if (!newProcIdList.Contains(item.pid)) { killedItemList.Add(item); expItemStruct item2 = item; item2.stopTime = DateTime.Now; killedExpItemList.Add(item2); }
+        if (!newProcIdList.Contains(item.pid)) { killedItemList.Add(item); expItemStruct stoppedItem = item; stoppedItem.stopTime = DateTime.Now; killedExpItemList.Add(stoppedItem); }
       }
       // Removal happens after the loop because a list cannot change while it is being enumerated.
       foreach (expItemStruct item in killedItemList) { currentExpItemList.Remove(item); }
@@ -957,9 +957,9 @@ namespace restartexplorer {
       } else if (e.ClickedItem.Text == inverseCheckedMenu.Text) {
         foreach (ListViewItem item in listViewCurrent.Items) { item.Checked = !item.Checked; }
       } else {
-        bool chK = true;
-        if (e.ClickedItem.Text == noneCheckedMenu.Text) { chK = false; }
-        foreach (ListViewItem item in listViewCurrent.Items) { item.Checked = chK; }
+        bool isChecked = true;
+        if (e.ClickedItem.Text == noneCheckedMenu.Text) { isChecked = false; }
+        foreach (ListViewItem item in listViewCurrent.Items) { item.Checked = isChecked; }
       }
     }
 
