@@ -303,7 +303,7 @@ namespace restartexplorer {
       } catch { }
       listviewInit(listViewCurrent); listviewInit(listViewStopped); listViewCurrent.CheckBoxes = true;
       // Running instances have no stop time, so the Stop column is hidden in the current list.
-      listViewCurrent.Columns[3].Width = 0;
+      listViewCurrent.Columns[(int)SortEnum.Stop].Width = 0;
       listviewImageList.Images.Add(mainKey, Properties.Resources.greenarrow);
       listviewImageList.Images.Add(redKey, Properties.Resources.redarrow);
       listviewImageList.Images.Add(grayKey, Properties.Resources.grayarrow);
@@ -626,7 +626,7 @@ namespace restartexplorer {
     }
 
     private void activeIcon(double allUsage) {
-      if (savedSettings.rbActiveIconIndex == 0) { return; }
+      if (savedSettings.rbActiveIconIndex == (int)ActiveIconEnum.None) { return; }
       // Relies on rbActiveIconList and the tray Active icon submenu having the same order as
       // ActiveIconEnum. Index 0 (None) leaves the icon untouched.
       ActiveIconEnum activeIconEnum = (ActiveIconEnum)savedSettings.rbActiveIconIndex;
