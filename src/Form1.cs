@@ -671,7 +671,7 @@ namespace restartexplorer {
             // divided by wall time passed, divided by the logical processor count. Example: 40 ms
             // of CPU in 1000 ms on 4 processors gives 40 / 1000 / 4 * 100 = 1%.
             item.cpuUsagePercent = (totalProcessorTime.TotalMilliseconds - item.lastTotalProcessorTime.TotalMilliseconds) /
-              now.Subtract(item.lastCheckedTime).TotalMilliseconds / Convert.ToDouble(Environment.ProcessorCount) * 100;
+              now.Subtract(item.lastCheckedTime).TotalMilliseconds / Environment.ProcessorCount * 100;
             item.lastCheckedTime = now; item.lastTotalProcessorTime = totalProcessorTime;
             // A zero time gap gives 0/0, which is NaN. It is shown as 0 instead.
             if (double.IsNaN(item.cpuUsagePercent)) { item.cpuUsagePercent = 0; }
@@ -933,7 +933,7 @@ namespace restartexplorer {
     }
 
     private void killSelectedMenu_Click(object sender, EventArgs e) {
-      try { Process proc = Process.GetProcessById(Convert.ToInt32(listViewCurrent.SelectedItems[0].SubItems[pidIndex].Text)); proc.Kill(); } catch { }
+      try { Process.GetProcessById(Convert.ToInt32(listViewCurrent.SelectedItems[0].SubItems[pidIndex].Text)).Kill(); } catch { }
     }
 
 
@@ -950,7 +950,7 @@ namespace restartexplorer {
         try {
           foreach (ListViewItem item in listViewCurrent.CheckedItems) {
             int pid = Convert.ToInt32(item.SubItems[pidIndex].Text);
-            if (e.ClickedItem.Text == killCheckedMenu.Text) { Process proc = Process.GetProcessById(pid); proc.Kill(); }
+            if (e.ClickedItem.Text == killCheckedMenu.Text) { Process.GetProcessById(pid).Kill(); }
             else { ForceKill(pid); }
           }
         } catch { }
